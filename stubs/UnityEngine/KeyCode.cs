@@ -1,0 +1,8 @@
+// Stand-in for Unity's KeyCode: Escape is Android's back key.
+namespace UnityEngine
+{
+    public enum KeyCode
+    {
+        Escape,
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for Unity's RuntimePlatform.
+namespace UnityEngine
+{
+    public enum RuntimePlatform
+    {
+        Android,
+        IPhonePlayer,
+        WindowsPlayer,
+        LinuxPlayer,
+        WindowsEditor,
+    }
+}

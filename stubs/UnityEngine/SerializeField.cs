@@ -1,0 +1,10 @@
+// Stand-in for Unity's SerializeField: marks a field that the scene sets.
+using System;
+
+namespace UnityEngine
+{
+    [AttributeUsage(AttributeTargets.Field)]
+    public class SerializeField : Attribute
+    {
+    }
+}
