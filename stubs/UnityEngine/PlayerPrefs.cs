@@ -34,8 +34,9 @@ namespace UnityEngine
         {
             Dictionary<string, int> prefs = Load();
             prefs[key] = value;
-            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(FilePath)));
-            File.WriteAllLines(FilePath, prefs.Select(p => p.Key + "=" + p.Value));
+            string path = Path.GetFullPath(FilePath);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllLines(path, prefs.Select(p => p.Key + "=" + p.Value));
         }
     }
 }
