@@ -18,10 +18,9 @@ public class SDKManager : MonoBehaviour
             // Unity overloads the bool test for destroyed objects, so a destroyed instance also
             // reads as missing here.
             if (!instance) {
-                // Creating a MonoBehaviour with new gives an object with no GameObject, so Awake,
-                // Start and Update never run on it; the scene copy is expected to have set
-                // instance first.
-                instance = new SDKManager();
+                // No copy has woken yet: one is made on its own object, whose Awake sets instance
+                // and looks up the activity; its Start reads the channel the next frame.
+                instance = new GameObject("SDKManager").AddComponent<SDKManager>();
             }
             return instance;
         }
@@ -991,7 +990,7 @@ public class SDKManager : MonoBehaviour
         }
         else
         {
-            if (m_SDKType == SDKType.NORMAL)
+            if (m_SDKType == SDKType.NORMAL || Hide)
             {
                 Application.Quit();
             }

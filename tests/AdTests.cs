@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 public class AdTests : PlayerTest
@@ -138,5 +139,11 @@ public class AdTests : PlayerTest
         Assert.True(manager.isNativeInterstitialAdHide(2));
         Assert.True(manager.isNativeInterstitialAdHide2("VIVO_INTERSTITIAL_AD_ID", 2));
         Assert.False(manager.isRewardHide(101));
+
+        // With no copy in the scene, Instance makes one that reaches the activity.
+        SceneManager.Restart();
+        SDKManager.Instance.ULogin();
+        Assert.Contains("[activity] ULogin", Output());
+        Assert.Same(SDKManager.Instance, SDKManager.Instance);
     }
 }
